@@ -1,0 +1,76 @@
+#pragma warning disable 1591
+
+namespace LED数字
+{
+	using System;
+	using System.Runtime.InteropServices;
+
+
+	[ClassInterface(ClassInterfaceType.None)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	public sealed class __LED_SinkHelper : __LED
+	{
+		public int m_dwCookie;
+
+		internal __LED_SinkHelper()
+		{
+			// Zero means the sink is not yet advised on a connection point.
+			this.m_dwCookie = 0;
+		}
+	}
+
+	internal sealed class __LED_EventProvider : __LED_Event, IDisposable
+	{
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+		private System.Collections.ArrayList m_aEventSinkHelpers;
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+		private void Init()
+		{
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint point;
+			// The bytes form the event interface's IID, which selects the connection point on the
+			// control; a wrong value leaves no connection point to attach sinks to.
+			System.Guid gUID = new System.Guid(new byte[] { 0xf1, 0xb2, 60, 0x24, 0x56, 0x41, 0x10, 0x41, 0xbf, 0xfd, 0xf9, 0x29, 0xf3, 0x85, 0xb0, 0x23 });
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out point);
+			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)point;
+			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+		}
+
+		public __LED_EventProvider(object RCW)
+		{
+			// Only the container is kept here; the connection point is looked up later in Init, so
+			// the cast must succeed for any event wiring to work.
+			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)RCW;
+		}
+
+		public void Dispose()
+		{
+			GC.SuppressFinalize(this);
+		}
+	}
+
+	[Guid("E4C8CC37-D798-44CE-9018-962B654743D8")]
+	public enum ColorValue
+	{
+		/// <summary>
+		/// Members take values from zero in declared order, so keep the order unchanged.
+		/// </summary>
+		CTL_RED,
+		CTL_GREEN,
+		CTL_BLUE,
+		CTL_WHITE,
+		CTL_YELLOW,
+		CTL_PINK,
+		CTL_AQUA,
+		CTL_GOLD
+	}
+
+	[Guid("EBF37CA2-FE56-43E7-9BB8-125E1E860FEA")]
+	public enum ScrollModeValue
+	{
+		R_to_L,
+		L_to_R
+	}
+}
+
+#pragma warning restore 1591
