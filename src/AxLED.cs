@@ -5,6 +5,13 @@ namespace LED数字
 	using System;
 	using System.Runtime.InteropServices;
 
+	[ComImport]
+	[Guid("243CB2F1-4156-4110-BFFD-F929F385B023")]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface __LED
+	{
+	}
 
 	[ClassInterface(ClassInterfaceType.None)]
 	[TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -17,6 +24,12 @@ namespace LED数字
 			// Zero means the sink is not yet advised on a connection point.
 			this.m_dwCookie = 0;
 		}
+	}
+
+	[ComEventInterface(typeof(__LED), typeof(__LED_EventProvider))]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	public interface __LED_Event
+	{
 	}
 
 	internal sealed class __LED_EventProvider : __LED_Event, IDisposable
