@@ -58,6 +58,18 @@ namespace LED数字
 
 		public void Dispose()
 		{
+			if (this.m_ConnectionPoint != null)
+			{
+				foreach (__LED_SinkHelper helper in this.m_aEventSinkHelpers)
+				{
+					this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+				}
+				if (Marshal.IsComObject(this.m_ConnectionPoint))
+				{
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+				}
+				this.m_ConnectionPoint = null;
+			}
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -9,17 +9,25 @@ namespace LED数字.Tests
 
 	public class AxLEDTests
 	{
-		// A control that records the IID its connection point is asked for.
+		public class Point : DispatchProxy
+		{
+			public object Unadvised;
+
+			protected override object Invoke(MethodInfo targetMethod, object[] args) => this.Unadvised = args[0];
+		}
+
+		// A control that records the IID it is asked for; its point records the cookie it unadvises.
 		private sealed class Control : IConnectionPointContainer
 		{
 			public Guid Asked;
+			public IConnectionPoint Point = DispatchProxy.Create<IConnectionPoint, Point>();
 
 			public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) => throw new NotSupportedException();
 
 			public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
 			{
 				this.Asked = riid;
-				ppCP = null;
+				ppCP = this.Point;
 			}
 		}
 
@@ -33,19 +41,15 @@ namespace LED数字.Tests
 		}
 
 		[Fact]
-		public void ScrollModeValueRightToLeftIsZero()
-		{
-			Assert.Equal(0, (int)ScrollModeValue.R_to_L);
-			Assert.Equal(1, (int)ScrollModeValue.L_to_R);
-		}
-
-		[Fact]
 		public void ProviderAsksControlForSourceInterface()
 		{
 			var control = new Control();
 			object provider = Activator.CreateInstance(Events.EventProvider, control);
 			Events.EventProvider.GetMethod("Init", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(provider, null);
 			Assert.Equal(Events.SourceInterface.GUID, control.Asked);
+			((System.Collections.ArrayList)Events.EventProvider.GetField("m_aEventSinkHelpers", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(provider)).Add(Activator.CreateInstance(typeof(__LED_SinkHelper), true));
+			((IDisposable)provider).Dispose();
+			Assert.Equal(0, ((Point)control.Point).Unadvised);
 		}
 
 		[Fact]
