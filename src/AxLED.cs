@@ -40,12 +40,10 @@ namespace LED数字
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint point;
 			// The bytes form the event interface's IID, which selects the connection point on the
 			// control; a wrong value leaves no connection point to attach sinks to.
 			System.Guid gUID = new System.Guid(new byte[] { 0xf1, 0xb2, 60, 0x24, 0x56, 0x41, 0x10, 0x41, 0xbf, 0xfd, 0xf9, 0x29, 0xf3, 0x85, 0xb0, 0x23 });
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out point);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)point;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
